@@ -366,6 +366,59 @@ namespace Extensions
 		}
 
 		/// <summary>
+		/// ? に値を順に入れてSQLを実行し、件数を返す
+		/// </summary>
+		/// <param name="_SQL"></param>
+		/// <param name="_Values">? に入れる値</param>
+		/// <returns></returns>
+		public int ExecuteSQL(string _SQL, object[] _Values)
+		{
+			try{
+				this.Con = new OleDbConnection(this.ConStr);
+				this.Con.Open();
+				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
+				foreach (object rValue in _Values){
+					rCmd.Parameters.AddWithValue("?", rValue);
+				}
+				int rCnt = rCmd.ExecuteNonQuery();
+				rCmd.Dispose();
+				this.Con.Close();
+				this.Con = null;
+				return rCnt;
+			}catch(Exception e){
+				throw e;
+			}
+		}
+
+		/// <summary>
+		/// ? に値を順に入れてSQLを実行し、結果をDataTableで返す
+		/// </summary>
+		/// <param name="_SQL"></param>
+		/// <param name="_Values">? に入れる値</param>
+		/// <returns></returns>
+		public DataTable SelectSQL(string _SQL, object[] _Values)
+		{
+			DataTable rDT = new DataTable();
+			try{
+				this.Con = new OleDbConnection(this.ConStr);
+				this.Con.Open();
+				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
+				foreach (object rValue in _Values){
+					rCmd.Parameters.AddWithValue("?", rValue);
+				}
+				OleDbDataAdapter	rAdapter = new OleDbDataAdapter(rCmd);
+				rAdapter.Fill(rDT);
+				rAdapter.Dispose();
+				rCmd.Dispose();
+				this.Con.Close();
+				this.Con = null;
+			}catch(Exception e){
+				throw e;
+			}
+			return rDT;
+		}
+
+		/// <summary>
 		/// SQLを実行し、最大値をint型で返す
 		/// </summary>
 		/// <param name="_SQL"></param>
