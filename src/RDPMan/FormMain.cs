@@ -1156,9 +1156,10 @@ namespace RDPMan
 				formSet.ID = tagSet.ID; //id渡し
 				// LoadValue returns 0 to abort silently and -1 when the record is missing, in
 				// which case the stale tree node is removed.
-				if(formSet.LoadValue() == 0){
+				int rLoad = formSet.LoadValue();
+				if(rLoad == 0){
 					return;
-				}else if(formSet.LoadValue() == -1){
+				}else if(rLoad == -1){
 					MsgBox.Show(this ,"該当するデータがデータベースに見当たりません。");
 					tnEdit.Remove();
 					return;

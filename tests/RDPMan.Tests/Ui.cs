@@ -100,6 +100,19 @@ namespace RDPMan.Tests
             return Get<TreeView>(form, "treeViewRDP");
         }
 
+        /// <summary>接続を追加 on the node: FormSet filled in and 設定 pressed. Returns the new item.</summary>
+        public static TreeNode AddConnection(FormMain form, TreeNode parent, string name, string address, string password = "")
+        {
+            Menu(form, parent, "toolStripMenuItemAdd_Click", f =>
+            {
+                Get<TextBox>(f, "textBoxRDPName").Text = name;
+                Get<TextBox>(f, "textBoxFull_address").Text = address;
+                Get<TextBox>(f, "textBoxPassword").Text = password;
+                Click(f, "buttonXPSet_Click");
+            });
+            return parent.Nodes[parent.Nodes.Count - 1];
+        }
+
         /// <summary>Selects the node and runs the handler, as a right click and a menu choice do.</summary>
         public static List<string> Menu(FormMain form, TreeNode node, string handler, Action<Form> onDialog = null)
         {
