@@ -69,6 +69,24 @@ namespace RDPMan.Tests
         }
 
         [Fact]
+        public void DraggedNodeLandsOnTheCategory()
+        {
+            var form = Start();
+            TreeNode root = Tree(form).Nodes[0];
+            TreeNode item = AddConnection(form, root, "web", "web01");
+            Menu(form, root, "toolStripMenuItemCatAdd_Click");
+            TreeNode category = root.Nodes[1];
+
+            System.Drawing.Point at = Tree(form).PointToScreen(category.Bounds.Location);
+            var drop = new DragEventArgs(new DataObject(item), 0, at.X + 2, at.Y + 2, DragDropEffects.All, DragDropEffects.Move);
+            Call(form, "treeViewRDP_DragDrop", Tree(form), drop);
+
+            TreeNode moved = category.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("web", moved.Text);
+            Assert.Equal(((NodeInfo)item.Tag).ID, ((NodeInfo)moved.Tag).ID);
+        }
+
+        [Fact]
         public void ResetDeletesTheThreeFilesAndTheNextStartIsAFirstRun()
         {
             Start().Close();
