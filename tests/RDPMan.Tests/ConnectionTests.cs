@@ -45,11 +45,10 @@ namespace RDPMan.Tests
         {
             var form = Start();
             TreeNode root = Tree(form).Nodes[0];
-            List<string> refused = null;
-            Menu(form, root, "toolStripMenuItemAdd_Click", f =>
+            var refused = Menu(form, root, "toolStripMenuItemAdd_Click", f =>
             {
                 Get<TextBox>(f, "textBoxRDPName").Text = "a*b";
-                refused = Modal(() => Click(f, "buttonXPSet_Click"));
+                Click(f, "buttonXPSet_Click");
                 Click(f, "buttonXPClose_Click");
             });
 

@@ -53,8 +53,9 @@ namespace RDPMan.Tests
         }
 
         /// <summary>
-        /// Runs the action; each modal window that it opens is handed to onDialog, and each message
-        /// box is answered OK, its text returned.
+        /// Runs the action; each modal window that it opens is handed to onDialog (outside the
+        /// timer, so that a box it opens is answered too), and each message box is answered OK,
+        /// its text returned.
         /// </summary>
         public static List<string> Modal(Action action, Action<Form> onDialog = null)
         {
@@ -74,10 +75,8 @@ namespace RDPMan.Tests
                             messages.Add((string)text.GetValue(f));
                             f.DialogResult = DialogResult.OK;
                         }
-                        else if (onDialog != null)
-                            onDialog(f);
                         else
-                            f.Close();
+                            f.BeginInvoke((Action)(() => { if (onDialog != null) onDialog(f); else f.Close(); }));
                     }
                 };
                 timer.Start();
