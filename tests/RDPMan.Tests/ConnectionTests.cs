@@ -41,6 +41,36 @@ namespace RDPMan.Tests
         }
 
         [Fact]
+        public void ProgramGatewayAndPerformanceOptionsAreSavedAndShownAgain()
+        {
+            new DB();
+            var set = new FormSet { ID = 0 };
+            Get<TextBox>(set, "textBoxRDPName").Text = "app";
+            Get<CheckBox>(set, "checkBoxAlternateShell").Checked = true;
+            Click(set, "checkBoxAlternateShell_CheckedChanged");
+            Get<TextBox>(set, "textBoxAlternateShell").Text = @"C:\app.exe";
+            Get<TextBox>(set, "textBoxShellWorkingDirectory").Text = @"C:\work";
+            Get<CheckBox>(set, "checkBoxDisable_Wallpaper").Checked = false;
+            Get<RadioButton>(set, "radioButton次の設定を使用する").Checked = true;
+            Click(set, "radioButton次の設定を使用する_CheckedChanged");
+            Get<TextBox>(set, "textBoxGatewayhostname").Text = "gw01";
+            Get<CheckBox>(set, "checkBoxGatewayusagemethod").Checked = true;
+            set.SetValue();
+
+            RDP stored = new RDP().ReadFromDB(set.ID);
+            Assert.Equal(new object[] { @"C:\app.exe", @"C:\work", 1, "gw01", 2, 1 },
+                new object[] { stored.alternate_shell, stored.shell_working_directory, stored.disable_wallpaper, stored.gatewayhostname, stored.gatewayusagemethod, stored.gatewayprofileusagemethod });
+
+            var again = new FormSet { ID = set.ID };
+            again.LoadValue();
+            Assert.True(Get<CheckBox>(again, "checkBoxAlternateShell").Checked);
+            Assert.Equal(@"C:\work", Get<TextBox>(again, "textBoxShellWorkingDirectory").Text);
+            Assert.False(Get<CheckBox>(again, "checkBoxDisable_Wallpaper").Checked);
+            Assert.True(Get<RadioButton>(again, "radioButton次の設定を使用する").Checked);
+            Assert.True(Get<CheckBox>(again, "checkBoxGatewayusagemethod").Checked);
+        }
+
+        [Fact]
         public void SymbolNameOrCloseAddNothing()
         {
             var form = Start();
