@@ -374,12 +374,7 @@ namespace Extensions
 		public int ExecuteSQL(string _SQL, object[] _Values)
 		{
 			try{
-				this.Con = new OleDbConnection(this.ConStr);
-				this.Con.Open();
-				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
-				foreach (object rValue in _Values){
-					rCmd.Parameters.AddWithValue("?", rValue);
-				}
+				OleDbCommand rCmd = this.OpenCommand(_SQL, _Values);
 				int rCnt = rCmd.ExecuteNonQuery();
 				rCmd.Dispose();
 				this.Con.Close();
@@ -400,12 +395,7 @@ namespace Extensions
 		{
 			DataTable rDT = new DataTable();
 			try{
-				this.Con = new OleDbConnection(this.ConStr);
-				this.Con.Open();
-				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
-				foreach (object rValue in _Values){
-					rCmd.Parameters.AddWithValue("?", rValue);
-				}
+				OleDbCommand rCmd = this.OpenCommand(_SQL, _Values);
 				OleDbDataAdapter	rAdapter = new OleDbDataAdapter(rCmd);
 				rAdapter.Fill(rDT);
 				rAdapter.Dispose();
@@ -416,6 +406,20 @@ namespace Extensions
 				throw e;
 			}
 			return rDT;
+		}
+
+		/// <summary>
+		/// 新しいコネクションを開き、? に値を順に入れたコマンドを返す
+		/// </summary>
+		private OleDbCommand OpenCommand(string _SQL, object[] _Values)
+		{
+			this.Con = new OleDbConnection(this.ConStr);
+			this.Con.Open();
+			OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
+			foreach (object rValue in _Values){
+				rCmd.Parameters.AddWithValue("?", rValue);
+			}
+			return rCmd;
 		}
 
 		/// <summary>
