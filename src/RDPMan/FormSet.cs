@@ -512,7 +512,7 @@ namespace RDPMan
                 checkBoxAllow_Font_Smoothing.Checked = false;
 
                 // With no gateway chosen, the gateway server, logon method and option controls
-                // stay disabled until the "use these settings" radio button is clicked.
+                // stay disabled until the "use these settings" radio button is checked.
                 radioButtonTSゲートウェイサーバを使用しない.Checked = true;
                 textBoxGatewayhostname.Enabled = false;
                 textBoxGatewayhostname.Text = "";
@@ -832,9 +832,8 @@ namespace RDPMan
                             break;
                     }
                 }
-                // These controls are enabled only by clicking the "use these settings" radio
-                // button, so setting Checked above does not enable them and their stored values
-                // are kept only when they already are.
+                // Checking the "use these settings" radio button above enables these controls,
+                // so their stored values are shown only for a profile that uses the gateway.
                 if (textBoxGatewayhostname.Enabled == true)
                 {
                     textBoxGatewayhostname.Text = _RDP.gatewayhostname;
@@ -844,13 +843,13 @@ namespace RDPMan
                     switch (_RDP.gatewaycredentialssource)
                     {
                         case 0:
-                            multiColumnComboBoxGatewaycredentialssource.SelectedIndex = 2;
+                            multiColumnComboBoxGatewaycredentialssource.SelectedIndex = 1;
                             break;
                         case 1:
-                            multiColumnComboBoxGatewaycredentialssource.SelectedIndex = 3;
+                            multiColumnComboBoxGatewaycredentialssource.SelectedIndex = 2;
                             break;
                         case 4:
-                            multiColumnComboBoxGatewaycredentialssource.SelectedIndex = 1;
+                            multiColumnComboBoxGatewaycredentialssource.SelectedIndex = 0;
                             break;
                     }
                 }
@@ -1140,13 +1139,13 @@ namespace RDPMan
                 {
                     switch (multiColumnComboBoxGatewaycredentialssource.SelectedIndex)
                     {
-                        case 1:
+                        case 0:
                             _RDP.gatewaycredentialssource = 4;
                             break;
-                        case 2:
+                        case 1:
                             _RDP.gatewaycredentialssource = 0;
                             break;
-                        case 3:
+                        case 2:
                             _RDP.gatewaycredentialssource = 1;
                             break;
                     }
@@ -1188,7 +1187,7 @@ namespace RDPMan
         }
 
         /// <summary>
-        /// Wired to Click, so it also runs when the box is toggled by the user, but not when
+        /// Wired to CheckedChanged, so it runs when the box is toggled by the user and when
         /// LoadForm or LoadValue set Checked in code.
         /// </summary>
         private void checkBoxAlternateShell_CheckedChanged(object sender, System.EventArgs e)
@@ -1262,8 +1261,8 @@ namespace RDPMan
         }
 
         /// <summary>
-        /// Wired to Click of the "use these settings" button only, so choosing one of the other two
-        /// radio buttons does not run this and does not disable these controls again.
+        /// Wired to CheckedChanged, so choosing one of the other two radio buttons unchecks this
+        /// one and disables these controls again.
         /// </summary>
         private void radioButton次の設定を使用する_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -1978,7 +1977,7 @@ namespace RDPMan
             this.radioButton次の設定を使用する.TabStop = true;
             this.radioButton次の設定を使用する.Text = "次の設定を使用する";
             this.radioButton次の設定を使用する.UseVisualStyleBackColor = true;
-            this.radioButton次の設定を使用する.Click += new System.EventHandler(this.radioButton次の設定を使用する_CheckedChanged);
+            this.radioButton次の設定を使用する.CheckedChanged += new System.EventHandler(this.radioButton次の設定を使用する_CheckedChanged);
             // 
             // radioButton設定を自動的に検出
             // 
@@ -2087,7 +2086,7 @@ namespace RDPMan
             this.checkBoxAlternateShell.TabIndex = 0;
             this.checkBoxAlternateShell.Text = "接続時に次のプログラムを起動";
             this.checkBoxAlternateShell.UseVisualStyleBackColor = true;
-            this.checkBoxAlternateShell.Click += new System.EventHandler(this.checkBoxAlternateShell_CheckedChanged);
+            this.checkBoxAlternateShell.CheckedChanged += new System.EventHandler(this.checkBoxAlternateShell_CheckedChanged);
             // 
             // buttonXPSet
             // 
