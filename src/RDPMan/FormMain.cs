@@ -786,11 +786,11 @@ namespace RDPMan
 				tvTarget.Focus();
 				DragDropEffects dde = 
 					tvTarget.DoDragDrop(e.Item, DragDropEffects.All);
-				//Moveはノードを移動するので、先にドラッグ先に移動しているためドラッグ先で元のノードを削除
+				//Moveはドラッグ先に複製を追加しているので、ドラッグ元のノードを削除
 				if ((dde & DragDropEffects.Move) == DragDropEffects.Move)
 				{
 					//移動ならば元のノードを削除
-					tvTarget.Nodes.Remove((TreeNode)e.Item);
+					((TreeNode)e.Item).Remove();
 				}
 			}catch(Exception ex){
 				MsgBox.Show(this ,ex.Message);
@@ -1168,6 +1168,7 @@ namespace RDPMan
 				formSet.Dispose();
 				tagSet.Name = formSet.RDPName;
 				tagSet.ID = formSet.ID;
+				tagSet.ComputerName = formSet.ComputerName;
 				tnEdit.Tag = tagSet;
 				tnEdit.Text = tagSet.Name;
 			}catch(Exception ex){
