@@ -19,7 +19,7 @@ namespace RemoteDeskTop {
 			public object Default;
 			/// <summary> rdpファイルでの型 (i, s, b)。null はファイルに書かない </summary>
 			public string Type;
-			/// <summary> FormSet の詳細接続タブの設定 </summary>
+			/// <summary> 詳細接続のファイルにだけ書く設定 (FormSet の詳細接続タブの設定など) </summary>
 			public bool Detailed;
 			/// <summary> mstsc のバージョン5では FormSet が無効にする設定 </summary>
 			public bool V6;
@@ -34,7 +34,7 @@ namespace RemoteDeskTop {
 		}
 
 		/// <summary>
-		/// 通常接続タブの設定、詳細接続タブの設定の順
+		/// 通常接続タブの設定、詳細接続タブの設定の順。フォームで編集しない列は、書き出すファイルの側に置く
 		/// </summary>
 		private static readonly Setting[] _Settings = new Setting[] {
 			new Setting("full address", "", "s", false, false),
@@ -55,11 +55,18 @@ namespace RemoteDeskTop {
 			new Setting("redirectsmartcards", 0, "i", false, true),
 			new Setting("redirectdrives", 0, "i", false, false),
 			new Setting("redirectclipboard", 1, "i", false, true),
+			new Setting("redirectposdevices", 0, "i", false, false),
+			new Setting("drivestoredirect", "*", "s", false, false),
+			new Setting("compression", 1, "i", false, false),
+			new Setting("authentication level", 0, "i", false, false),
+			new Setting("negotiate security layer", 1, "i", false, false),
+			new Setting("remoteapplicationmode", 0, "i", false, false),
 			new Setting("autoreconnection enabled", 1, "i", true, true),
 			new Setting("disable wallpaper", 0, "i", true, false),
 			new Setting("disable full window drag", 0, "i", true, false),
 			new Setting("disable menu anims", 0, "i", true, false),
 			new Setting("disable themes", 0, "i", true, false),
+			new Setting("disable cursor setting", 0, "i", true, false),
 			new Setting("bitmapcachepersistenable", 1, "i", true, false),
 			new Setting("allow desktop composition", 1, "i", true, true),
 			new Setting("allow font smoothing", 1, "i", true, true),
@@ -67,6 +74,7 @@ namespace RemoteDeskTop {
 			new Setting("gatewayusagemethod", 0, "i", true, true),
 			new Setting("gatewaycredentialssource", 4, "i", true, true),
 			new Setting("gatewayprofileusagemethod", 1, "i", true, true),
+			new Setting("promptcredentialonce", 1, "i", true, true),
 			new Setting("prompt for credentials", 0, "i", true, true),
 			new Setting("alternate shell", "", "s", true, false),
 			new Setting("shell working directory", "", "s", true, false),
