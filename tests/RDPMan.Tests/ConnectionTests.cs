@@ -41,33 +41,54 @@ namespace RDPMan.Tests
         }
 
         [Fact]
+        public void DoubleClickEditGivesQuickConnectTheNewComputer()
+        {
+            var form = Start();
+            TreeNode item = AddConnection(form, Tree(form).Nodes[0], "gw1", "host1");
+
+            Tree(form).SelectedNode = item;
+            Modal(() => Call(form, "treeViewRDP_NodeMouseDoubleClick", null, null), f =>
+            {
+                Get<TextBox>(f, "textBoxFull_address").Text = "host2";
+                Click(f, "buttonXPSet_Click");
+            });
+
+            Assert.Equal("host2", ((NodeInfo)item.Tag).ComputerName);
+        }
+
+        [Fact]
         public void ProgramGatewayAndPerformanceOptionsAreSavedAndShownAgain()
         {
             new DB();
             var set = new FormSet { ID = 0 };
             Get<TextBox>(set, "textBoxRDPName").Text = "app";
             Get<CheckBox>(set, "checkBoxAlternateShell").Checked = true;
-            Click(set, "checkBoxAlternateShell_CheckedChanged");
             Get<TextBox>(set, "textBoxAlternateShell").Text = @"C:\app.exe";
             Get<TextBox>(set, "textBoxShellWorkingDirectory").Text = @"C:\work";
             Get<CheckBox>(set, "checkBoxDisable_Wallpaper").Checked = false;
             Get<RadioButton>(set, "radioButton次の設定を使用する").Checked = true;
-            Click(set, "radioButton次の設定を使用する_CheckedChanged");
             Get<TextBox>(set, "textBoxGatewayhostname").Text = "gw01";
             Get<CheckBox>(set, "checkBoxGatewayusagemethod").Checked = true;
+            Get<MultiColumnComboBox>(set, "multiColumnComboBoxGatewaycredentialssource").SelectedIndex = 2;
             set.SetValue();
 
             RDP stored = new RDP().ReadFromDB(set.ID);
-            Assert.Equal(new object[] { @"C:\app.exe", @"C:\work", 1, "gw01", 2, 1 },
-                new object[] { stored.alternate_shell, stored.shell_working_directory, stored.disable_wallpaper, stored.gatewayhostname, stored.gatewayusagemethod, stored.gatewayprofileusagemethod });
+            Assert.Equal(new object[] { @"C:\app.exe", @"C:\work", 1, "gw01", 2, 1, 1 },
+                new object[] { stored.alternate_shell, stored.shell_working_directory, stored.disable_wallpaper, stored.gatewayhostname, stored.gatewayusagemethod, stored.gatewayprofileusagemethod, stored.gatewaycredentialssource });
 
             var again = new FormSet { ID = set.ID };
+            again.Show();
             again.LoadValue();
+            Get<TabControl>(again, "tabControl1").SelectedIndex = 1;
             Assert.True(Get<CheckBox>(again, "checkBoxAlternateShell").Checked);
             Assert.Equal(@"C:\work", Get<TextBox>(again, "textBoxShellWorkingDirectory").Text);
+            Assert.True(Get<Control>(again, "buttonXPSearch1").Visible && Get<Control>(again, "buttonXPSearch2").Visible);
             Assert.False(Get<CheckBox>(again, "checkBoxDisable_Wallpaper").Checked);
             Assert.True(Get<RadioButton>(again, "radioButton次の設定を使用する").Checked);
             Assert.True(Get<CheckBox>(again, "checkBoxGatewayusagemethod").Checked);
+            Assert.True(Get<CheckBox>(again, "checkBoxGatewayusagemethod").Enabled);
+            Assert.Equal("gw01", Get<TextBox>(again, "textBoxGatewayhostname").Text);
+            Assert.Equal(2, Get<MultiColumnComboBox>(again, "multiColumnComboBoxGatewaycredentialssource").SelectedIndex);
         }
 
         [Fact]
@@ -125,7 +146,9 @@ namespace RDPMan.Tests
             Assert.False(first.ContainsKey("password"));
             Assert.False(first.ContainsKey("disable themes"));
             Assert.Equal("i:0", both["disable themes"]);
-            Assert.Equal(first.Keys.Concat(new[] { "autoreconnection enabled", "disable wallpaper", "disable full window drag", "disable menu anims", "disable themes", "bitmapcachepersistenable", "allow desktop composition", "allow font smoothing", "gatewayhostname", "gatewayusagemethod", "gatewaycredentialssource", "gatewayprofileusagemethod", "prompt for credentials", "alternate shell", "shell working directory" }), both.Keys);
+            Assert.Equal(first.Keys.Concat(new[] { "autoreconnection enabled", "disable wallpaper", "disable full window drag", "disable menu anims", "disable themes", "disable cursor setting", "bitmapcachepersistenable", "allow desktop composition", "allow font smoothing", "gatewayhostname", "gatewayusagemethod", "gatewaycredentialssource", "gatewayprofileusagemethod", "promptcredentialonce", "prompt for credentials", "alternate shell", "shell working directory" }), both.Keys);
+            Assert.Equal(new[] { "i:1", "i:0", "i:0", "s:*", "i:0", "i:1", "i:0", "i:1" },
+                new[] { "compression", "disable cursor setting", "redirectposdevices", "drivestoredirect", "authentication level", "negotiate security layer", "remoteapplicationmode", "promptcredentialonce" }.Select(k => both[k]));
         }
 
         [Fact]
@@ -136,7 +159,7 @@ namespace RDPMan.Tests
             var written = new RDP().ReadFromDB(((NodeInfo)AddConnection(form, root, "web", "web01:3390", "pw_1").Tag).ID);
             string file = Path.Combine(Folder, "copy.rdp");
             written.WriteRDPToText(written.ID, file, true);
-            File.AppendAllText(file, "unknown setting:i:1\r\nno colon\r\nsession bpp:i:x\r\n", Encoding.Unicode);
+            File.AppendAllText(file, "unknown setting:i:1\r\nno colon\r\nsession bpp:i:x\r\ndrivestoredirect:s:C:\r\nauthentication level:i:2\r\n", Encoding.Unicode);
 
             Tree(form).SelectedNode = root;
             var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
@@ -150,6 +173,8 @@ namespace RDPMan.Tests
                 new object[] { read.full_address, read.session_bpp, read.keyboardhook, read.disable_themes, read.winposstr });
             Assert.Equal("", read.password);
             Assert.Equal("pw_1", read.DecryptRDPPassword(read.password_51));
+            read.WriteRDPToText(read.ID, file, true);
+            Assert.Equal(new[] { "s:C:", "i:2" }, new[] { Settings(file)["drivestoredirect"], Settings(file)["authentication level"] });
             string shown = null;
             Menu(form, item, "toolStripMenuItemEdit_Click", f => { shown = Get<TextBox>(f, "textBoxPassword").Text; f.Close(); });
             Assert.Equal("pw_1", shown);
