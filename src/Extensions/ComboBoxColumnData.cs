@@ -121,8 +121,8 @@ namespace Extensions
 					DisplayName[index],
 					BindingFlags.Instance | BindingFlags.Public);
 
-			// 値を文字列化して返す
-			return pi.GetValue(item, null).ToString();
+			// 値を文字列化して返す（nullは空文字）
+			return Convert.ToString(pi.GetValue(item, null));
 		}
 
 		/// <summary>
@@ -139,8 +139,8 @@ namespace Extensions
 					name,
 					BindingFlags.Instance | BindingFlags.Public);
 
-			// 値を文字列化して返す
-			return pi.GetValue(item, null).ToString();
+			// 値を文字列化して返す（nullは空文字）
+			return Convert.ToString(pi.GetValue(item, null));
 		}
 		#endregion
 	}

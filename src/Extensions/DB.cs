@@ -235,6 +235,7 @@ namespace Extensions
 				this.Con = null;
 				return true;
 			}catch(Exception e){
+				this.CloseConnection();
 				throw e;
 			}
 		}
@@ -302,17 +303,16 @@ namespace Extensions
 		public void ExecuteSQL(string _SQL)
 		{
 			try{
-				// Each call opens its own connection and closes it at the end, so separate calls
-				// never share a connection or a transaction.
-				this.Con = new OleDbConnection(this.ConStr);
-				this.Con.Open();
-				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
+				// Outside a transaction each call opens its own connection and closes it at the
+				// end; inside one every call runs on the transaction's connection.
+				this.OpenConnection();
+				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con, this.Trn);
 				int rCnt = 0;
 				rCnt = rCmd.ExecuteNonQuery();
 				rCmd.Dispose();
-				this.Con.Close();
-				this.Con = null;
+				this.CloseConnection();
 			}catch(Exception e){
+				this.CloseConnection();
 				throw e;
 			}
 		}
@@ -326,18 +326,15 @@ namespace Extensions
 		{
 			DataTable rDT = new DataTable();
 			try{
-				this.Con = new OleDbConnection(this.ConStr);
-				this.Con.Open();
-				// The command is enlisted in Trn, but the connection is new, so a non-null Trn
-				// started on another connection makes the command fail.
+				this.OpenConnection();
 				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con, this.Trn);
 				OleDbDataAdapter	rAdapter = new OleDbDataAdapter(rCmd);
 				rAdapter.Fill(rDT);
 				rAdapter.Dispose();
 				rCmd.Dispose();
-				this.Con.Close();
-				this.Con = null;
+				this.CloseConnection();
 			}catch(Exception e){
+				this.CloseConnection();
 				throw e;
 			}
 			return rDT;
@@ -346,8 +343,7 @@ namespace Extensions
 		{
 			DataTable rDT = new DataTable();
 			try{
-				this.Con = new OleDbConnection(this.ConStr);
-				this.Con.Open();
+				this.OpenConnection();
 				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con, this._Trn);
 				// A negative value keeps the command's default timeout.
 				if (timeout > -1){
@@ -357,9 +353,9 @@ namespace Extensions
 				rAdapter.Fill(rDT);
 				rAdapter.Dispose();
 				rCmd.Dispose();
-				this.Con.Close();
-				this.Con = null;
+				this.CloseConnection();
 			}catch(Exception e){
+				this.CloseConnection();
 				throw e;
 			}
 			return rDT;
@@ -377,10 +373,10 @@ namespace Extensions
 				OleDbCommand rCmd = this.OpenCommand(_SQL, _Values);
 				int rCnt = rCmd.ExecuteNonQuery();
 				rCmd.Dispose();
-				this.Con.Close();
-				this.Con = null;
+				this.CloseConnection();
 				return rCnt;
 			}catch(Exception e){
+				this.CloseConnection();
 				throw e;
 			}
 		}
@@ -400,26 +396,47 @@ namespace Extensions
 				rAdapter.Fill(rDT);
 				rAdapter.Dispose();
 				rCmd.Dispose();
-				this.Con.Close();
-				this.Con = null;
+				this.CloseConnection();
 			}catch(Exception e){
+				this.CloseConnection();
 				throw e;
 			}
 			return rDT;
 		}
 
 		/// <summary>
-		/// 新しいコネクションを開き、? に値を順に入れたコマンドを返す
+		/// コネクションを開き、? に値を順に入れたコマンドを返す
 		/// </summary>
 		private OleDbCommand OpenCommand(string _SQL, object[] _Values)
 		{
-			this.Con = new OleDbConnection(this.ConStr);
-			this.Con.Open();
-			OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
+			this.OpenConnection();
+			OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con, this.Trn);
 			foreach (object rValue in _Values){
 				rCmd.Parameters.AddWithValue("?", rValue);
 			}
 			return rCmd;
+		}
+
+		/// <summary>
+		/// トランザクション中でなければ新しいコネクションを開く
+		/// </summary>
+		private void OpenConnection()
+		{
+			if (this.Trn == null){
+				this.Con = new OleDbConnection(this.ConStr);
+				this.Con.Open();
+			}
+		}
+
+		/// <summary>
+		/// トランザクション中でなければコネクションを閉じる
+		/// </summary>
+		private void CloseConnection()
+		{
+			if (this.Trn == null && this.Con != null){
+				this.Con.Close();
+				this.Con = null;
+			}
 		}
 
 		/// <summary>
@@ -430,17 +447,16 @@ namespace Extensions
 		public int SelectMAXSQL(string _SQL)
 		{
 			try{
-				this.Con = new OleDbConnection(this.ConStr);
-				this.Con.Open();
-				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con);
-				// The cast expects an Int32 result; a NULL MAX from an empty table returns DBNull
-				// and makes the cast throw.
-				int rMaxID = (int)rCmd.ExecuteScalar();
+				this.OpenConnection();
+				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con, this.Trn);
+				// A NULL MAX from an empty table comes back as DBNull and gives 0.
+				object rResult = rCmd.ExecuteScalar();
+				int rMaxID = (rResult == DBNull.Value) ? 0 : (int)rResult;
 				rCmd.Dispose();
-				this.Con.Close();
-				this.Con = null;
+				this.CloseConnection();
 				return rMaxID;
 			}catch(Exception e){
+				this.CloseConnection();
 				throw e;
 			}
 		}
@@ -452,6 +468,7 @@ namespace Extensions
 		{
 			try{
 				//トランザクション開始
+				this.OpenConnection();
 				this._Trn = this.Con.BeginTransaction();
 			}catch(Exception e){
 				throw e;
@@ -471,6 +488,7 @@ namespace Extensions
 			}finally{
 				// トランザクションクリア
 				this._Trn =null;
+				this.CloseConnection();
 			}
 		}
 
@@ -487,6 +505,7 @@ namespace Extensions
 			}finally{
 				// トランザクションクリア
 				this._Trn =null;
+				this.CloseConnection();
 			}
 		}
 

@@ -53,10 +53,14 @@ namespace Extensions
 			IntPtr threadId = WinAPI.GetCurrentThreadId();
 
 			// The hook must be set before MessageBox.Show, because the box window is created and
-			// activated inside that modal call.
-			m_hHook = WinAPI.SetWindowsHookEx(WinAPI.WH_CBT, new WinAPI.HOOKPROC(HookProc), hInstance, threadId);
+			// activated inside that modal call. The delegate is kept alive until the box closes,
+			// so the collector cannot free the callback that native code holds.
+			WinAPI.HOOKPROC hookProc = new WinAPI.HOOKPROC(HookProc);
+			m_hHook = WinAPI.SetWindowsHookEx(WinAPI.WH_CBT, hookProc, hInstance, threadId);
 
-			return MessageBox.Show(m_ownerWindow, messageBoxText, caption, button, icon);
+			DialogResult result = MessageBox.Show(m_ownerWindow, messageBoxText, caption, button, icon);
+			GC.KeepAlive(hookProc);
+			return result;
 		}
 
 		/// <summary>

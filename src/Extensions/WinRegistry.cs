@@ -69,9 +69,8 @@ namespace Extensions
 			try
 			{
 				RegistryKey regKey = Registry.CurrentUser.CreateSubKey(rKeyName);
-				// A missing name yields null. A value of another type makes the cast throw, and
-				// this catch does not handle that.
-				rGetValue = (string)regKey.GetValue(rGetValueName);
+				// A missing name or a value of another type yields null.
+				rGetValue = regKey.GetValue(rGetValueName) as string;
 				regKey.Close();
 				return rGetValue;
 			}
@@ -140,8 +139,8 @@ namespace Extensions
 					// サブキーを開く
 					// 引数が「true」の場合、書き込み可に設定
 					RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(rKeyName, true);
-					// サブキーを削除する
-					registryKey.DeleteSubKey(rGetValueName, false);
+					// 値を削除する
+					registryKey.DeleteValue(rGetValueName, false);
 					// サブキーを閉じる
 					registryKey.Close();
 
@@ -173,13 +172,13 @@ namespace Extensions
 			try
 			{
 				RegistryKey regKey = Registry.CurrentUser.OpenSubKey(rKeyName, true);
-				// Only a missing key reaches the catch; a missing value makes DeleteValue throw
-				// ArgumentException.
+				// A missing key throws NullReferenceException and a missing value makes DeleteValue
+				// throw ArgumentException; both reach the catch.
 				regKey.DeleteValue(rGetValueName);
 				regKey.Close();
 				return true;
 			}
-			catch (NullReferenceException)
+			catch (Exception e) when (e is NullReferenceException || e is ArgumentException)
 			{
 				MessageBox.Show("レジストリSOFTWARE\\RDPManの" + rGetValueName + "がありません！");
 				return false;

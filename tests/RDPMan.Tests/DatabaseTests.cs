@@ -15,6 +15,7 @@ namespace RDPMan.Tests
             DataTable admin = db.SelectSQL("SELECT * FROM [T_Admin]");
             Assert.Equal("Admin", admin.Rows.Cast<DataRow>().Single()["Account"]);
             Assert.Equal(false, admin.Rows[0]["NeedThePassword"]);
+            Assert.Equal(0, db.SelectMAXSQL("SELECT MAX([ID]) FROM [T_RDP]"));
             db.ExecuteSQL("INSERT INTO [T_RDP] ([RDPName]) VALUES ('web')");
 
             var again = new DB();
@@ -23,6 +24,22 @@ namespace RDPMan.Tests
             Assert.Equal(1, row["ID"]);
             Assert.Equal(16, row["session bpp"]);
             Assert.Equal(1, again.SelectMAXSQL("SELECT MAX([ID]) FROM [T_RDP]"));
+        }
+
+        [Fact]
+        public void TransactionRollsBackOrCommitsItsStatements()
+        {
+            var db = new DB();
+            db.BeginTransaction();
+            db.ExecuteSQL("INSERT INTO [T_RDP] ([RDPName]) VALUES (?)", new object[] { "web" });
+            Assert.Single(db.SelectSQL("SELECT * FROM [T_RDP]").Rows);
+            db.RollbackTransaction();
+            Assert.Empty(new DB().SelectSQL("SELECT * FROM [T_RDP]").Rows);
+
+            db.BeginTransaction();
+            db.ExecuteSQL("INSERT INTO [T_RDP] ([RDPName]) VALUES ('db')");
+            db.CommitTransaction();
+            Assert.Equal("db", new DB().SelectSQL("SELECT * FROM [T_RDP]").Rows.Cast<DataRow>().Single()["RDPName"]);
         }
 
         [Fact]
