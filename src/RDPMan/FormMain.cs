@@ -401,6 +401,7 @@ namespace RDPMan
 				procI.CreateNoWindow = true;
 				procI.Arguments = _Option;
 				Process pr = Process.Start(procI);
+				pr.Dispose();
 			}catch(Exception ex){
 				throw ex;
 			}
@@ -824,7 +825,7 @@ namespace RDPMan
 							NodeInfo ikkaiNode = new NodeInfo();
 							ikkaiNode = (NodeInfo)tn.Tag;
 							// Items cannot take children, so only Root and Category targets are
-							// highlighted as the drop target.
+							// highlighted as the drop target; over an Item no drop is offered.
 							if( (ikkaiNode != null) && (ikkaiNode.Type != NodeInfo.NODE_TYPE.Item))
 							{
 								//ドロップ先のTreeNodeを選択する
@@ -832,6 +833,8 @@ namespace RDPMan
 								{
 									tv.SelectedNode = tn;
 								}
+							} else {
+								e.Effect = DragDropEffects.None;
 							}
 						} else {
 							e.Effect = DragDropEffects.None;
@@ -860,6 +863,8 @@ namespace RDPMan
 								{
 									treeViewRDP.SelectedNode = tn;
 								}
+							} else {
+								e.Effect = DragDropEffects.None;
 							}
 						} else {
 							e.Effect = DragDropEffects.None;
@@ -885,8 +890,8 @@ namespace RDPMan
 					TreeNode tnTarget = (TreeNode)e.Data.GetData(typeof(TreeNode));
 					//現在マウスのある位置のTreeNodeを得る
 					TreeNode tn = tv.GetNodeAt(tv.PointToClient(new Point(e.X, e.Y)));
-					//自分自身や子ノード以外にドロップしているか調べる
-					if (tn != null && tn != tnTarget && !IsChildNode(tnTarget, tn))
+					//自分自身や子ノード、接続以外にドロップしているか調べる
+					if (tn != null && tn != tnTarget && !IsChildNode(tnTarget, tn) && ((NodeInfo)tn.Tag).Type != NodeInfo.NODE_TYPE.Item)
 					{
 						//対象のNodeの複製を作る（DeepCopy)
 						TreeNode clonedNode = (TreeNode)tnTarget.Clone();
@@ -902,8 +907,13 @@ namespace RDPMan
 					bool _blnShowExpand = false;
 					TreeNode tn = new TreeNode();
 					// Dropped files are added under the node selected during DragOver, which
-					// DragOver only sets to a Root or Category node.
+					// DragOver only sets to a Root or Category node; with no such node selected
+					// the drop is refused before anything is stored.
 					tn = treeViewRDP.SelectedNode;
+					if (tn == null || ((NodeInfo)tn.Tag).Type == NodeInfo.NODE_TYPE.Item){
+						e.Effect = DragDropEffects.None;
+						return;
+					}
 					string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
 					foreach (string file in files) {
 						if (Path.GetExtension(file).ToLower() == ".rdp")	{
@@ -1073,6 +1083,7 @@ namespace RDPMan
 				formSet.ShowDialog(this);
 				// FormSet leaves ID at 0 when no connection was saved, and then no node is added.
 				if(formSet.ID == 0){
+					formSet.Dispose();
 					return;
 				}
 				TreeNode tnTarget = new TreeNode();
@@ -1216,6 +1227,8 @@ namespace RDPMan
 				//XML保存
 				if(LoginEnable){
 					ExportXML();
+				}else{
+					return;
 				}
 				IniFile iniFile;
 				iniFile = new IniFile(_INIFilePath);
@@ -1549,8 +1562,8 @@ namespace RDPMan
 					if(File.Exists(INIFilePath)){
 						File.Delete(INIFilePath);
 					}
-					// Clearing LoginEnable keeps FormClosed from writing a new XML file right
-					// after it was deleted.
+					// Clearing LoginEnable keeps FormClosed from writing new XML and INI files
+					// right after they were deleted.
 					LoginEnable = false;
 					Application.Exit();
 				}

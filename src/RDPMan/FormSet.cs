@@ -284,9 +284,12 @@ namespace RDPMan
             else
             {
                 // SetValue reports its own failures, so the form closes here even if the save did
-                // not succeed.
+                // not succeed; only an empty gateway server name keeps it open.
                 SetValue();
-                Close();
+                if (textBoxGatewayhostname.Enabled == false || textBoxGatewayhostname.Text != "")
+                {
+                    Close();
+                }
             }
         }
 
@@ -402,6 +405,7 @@ namespace RDPMan
                     _List.Add(str);
                 }
                 DEVMODE devMode = new DEVMODE();
+                devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
                 int iModeNum = 0;
                 // Walks every mode of the primary display. Only modes with the current colour
                 // depth and at least 640 x 480 are kept, so one size reported at several refresh
@@ -1123,12 +1127,13 @@ namespace RDPMan
                 }
                 if (textBoxGatewayhostname.Enabled == true)
                 {
-                    // An empty server name shows a message and keeps the previously stored name,
-                    // but the save below still goes ahead.
+                    // An empty server name shows a message and nothing is saved, so the form stays
+                    // open for the name to be entered.
                     if (textBoxGatewayhostname.Text == "")
                     {
                         MessageBox.Show("有効なゲートウェイサーバーアドレスを指定する必要があります。");
                         textBoxGatewayhostname.Focus();
+                        return;
                     }
                     else
                     {

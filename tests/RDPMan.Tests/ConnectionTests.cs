@@ -161,6 +161,11 @@ namespace RDPMan.Tests
             written.WriteRDPToText(written.ID, file, true);
             File.AppendAllText(file, "unknown setting:i:1\r\nno colon\r\nsession bpp:i:x\r\ndrivestoredirect:s:C:\r\nauthentication level:i:2\r\n", Encoding.Unicode);
 
+            Tree(form).SelectedNode = null;
+            var refused = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
+            Assert.Empty(Modal(() => Call(form, "treeViewRDP_DragDrop", Tree(form), refused)));
+            Assert.Single(new DB().SelectSQL("SELECT * FROM [T_RDP]").Rows);
+
             Tree(form).SelectedNode = root;
             var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.Move);
             var messages = Modal(() => Call(form, "treeViewRDP_DragDrop", Tree(form), drop));

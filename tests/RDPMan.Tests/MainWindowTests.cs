@@ -69,7 +69,7 @@ namespace RDPMan.Tests
         }
 
         [Fact]
-        public void DraggedNodeLandsOnTheCategory()
+        public void DraggedNodeLandsOnTheCategoryAndNotOnAnItem()
         {
             var form = Start();
             TreeNode root = Tree(form).Nodes[0];
@@ -84,6 +84,13 @@ namespace RDPMan.Tests
             TreeNode moved = category.Nodes.Cast<TreeNode>().Single();
             Assert.Equal("web", moved.Text);
             Assert.Equal(((NodeInfo)item.Tag).ID, ((NodeInfo)moved.Tag).ID);
+
+            TreeNode db = AddConnection(form, root, "db", "db01");
+            at = Tree(form).PointToScreen(db.Bounds.Location);
+            drop = new DragEventArgs(new DataObject(moved), 0, at.X + 2, at.Y + 2, DragDropEffects.All, DragDropEffects.Move);
+            Call(form, "treeViewRDP_DragDrop", Tree(form), drop);
+            Assert.Empty(db.Nodes);
+            Assert.Equal(DragDropEffects.None, drop.Effect);
         }
 
         [Fact]
