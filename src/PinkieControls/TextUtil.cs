@@ -67,6 +67,8 @@ namespace PinkieControls
 			Rectangle bounds = Rectangle.Round(
 				regions[0].GetBounds(graphics)
 			);
+			regions[0].Dispose();
+			format.Dispose();
 
 			return new Size(bounds.Width, bounds.Height);
 		}
