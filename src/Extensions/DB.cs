@@ -307,8 +307,7 @@ namespace Extensions
 				// end; inside one every call runs on the transaction's connection.
 				this.OpenConnection();
 				OleDbCommand rCmd = new OleDbCommand(_SQL, this.Con, this.Trn);
-				int rCnt = 0;
-				rCnt = rCmd.ExecuteNonQuery();
+				rCmd.ExecuteNonQuery();
 				rCmd.Dispose();
 				this.CloseConnection();
 			}catch(Exception e){

@@ -92,11 +92,9 @@ namespace Extensions
 
 			try
 			{
-				bool rCheckValue = false;
-
 				// A plain String stored under this name would fail the string[] cast below, so
 				// CheckRegistry first replaces it with an empty multi-string.
-				rCheckValue = CheckRegistry(rGetValueName);
+				bool rCheckValue = CheckRegistry(rGetValueName);
 				if (rCheckValue == false)
 				{
 					return null;

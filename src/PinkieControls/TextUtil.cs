@@ -52,10 +52,9 @@ namespace PinkieControls
 			{
 				new CharacterRange(0, text.Length)
 			};
-			Region[] regions = new Region[1];
 
 			format.SetMeasurableCharacterRanges(characterRanges);
-			regions = graphics.MeasureCharacterRanges(
+			Region[] regions = graphics.MeasureCharacterRanges(
 				text,
 				font,
 				layoutRect,

@@ -238,10 +238,8 @@ namespace RDPMan
 		void toolStripMenuItemConnect1_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				// Quick connect passes only the computer name to mstsc, without any saved
 				// settings.
 				if(mInfo.ComputerName != "")
@@ -255,10 +253,8 @@ namespace RDPMan
 		void toolStripMenuItemConnect2_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				RDP pRDP = new RDP();
 				pRDP.ID = mInfo.ID;
 				if(pRDP.ID != 0)
@@ -283,10 +279,8 @@ namespace RDPMan
 		void toolStripMenuItemConnect3_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				RDP pRDP = new RDP();
 				pRDP.ID = mInfo.ID;
 				if(pRDP.ID != 0)
@@ -307,15 +301,13 @@ namespace RDPMan
 		void MainMenuItemConnect1_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
 				// The main menu can be used with nothing selected, so null and non-Item nodes are
 				// checked here, unlike the context menu handlers.
 				if(nSelect == null){
 					return;
 				}
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				if(mInfo.Type != NodeInfo.NODE_TYPE.Item){
 					return;
 				}
@@ -330,13 +322,11 @@ namespace RDPMan
 		void MainMenuItemConnect2_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
 				if(nSelect == null){
 					return;
 				}
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				if(mInfo.Type != NodeInfo.NODE_TYPE.Item){
 					return;
 				}
@@ -360,13 +350,11 @@ namespace RDPMan
 		void MainMenuItemConnect3_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
 				if(nSelect == null){
 					return;
 				}
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				if(mInfo.Type != NodeInfo.NODE_TYPE.Item){
 					return;
 				}
@@ -410,10 +398,8 @@ namespace RDPMan
 		void toolStripMenuItemConnect2RDP_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				RDP pRDP = new RDP();
 				pRDP.ID = mInfo.ID;
 				if(pRDP.ID != 0)
@@ -445,10 +431,8 @@ namespace RDPMan
 		void toolStripMenuItemConnect3RDP_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				RDP pRDP = new RDP();
 				pRDP.ID = mInfo.ID;
 				if(pRDP.ID != 0)
@@ -481,13 +465,11 @@ namespace RDPMan
 		void MainMenuItemImport_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
 				if(nSelect == null){
 					return;
 				}
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				// Import needs a Root or Category as parent; Items and Non nodes cannot hold
 				// children.
 				if((mInfo.Type == NodeInfo.NODE_TYPE.Item)||(mInfo.Type == NodeInfo.NODE_TYPE.Non)){
@@ -513,8 +495,7 @@ namespace RDPMan
 					pRDP.ReadRDPFromText(ofd.FileName);
 					//DBに保存
 					pRDP.SetToDB();
-					TreeNode tn = new TreeNode();
-					tn = nSelect.Nodes.Add(pRDP.ID.ToString(), pRDP.RDPName, 2, 2);
+					TreeNode tn = nSelect.Nodes.Add(pRDP.ID.ToString(), pRDP.RDPName, 2, 2);
 					mInfo = new NodeInfo();
 					mInfo.Type = NodeInfo.NODE_TYPE.Item;
 					mInfo.Name = pRDP.RDPName;
@@ -534,13 +515,11 @@ namespace RDPMan
 		void MainMenuItemExport_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
 				if(nSelect == null){
 					return;
 				}
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				if(mInfo.Type != NodeInfo.NODE_TYPE.Item){
 					return;
 				}
@@ -591,15 +570,13 @@ namespace RDPMan
 					treeViewRDP.SelectedNode = e.Node;
 				}
 				
-				TreeNode tnTarget = new TreeNode();
-				tnTarget = e.Node;
+				TreeNode tnTarget = e.Node;
 				if(tnTarget.Tag == null)
 				{
 					return;
 				}
 				
-				NodeInfo nIx = new NodeInfo();
-				nIx = (NodeInfo)e.Node.Tag;
+				NodeInfo nIx = (NodeInfo)e.Node.Tag;
 				
 				// Up and Down are enabled first and then disabled at the first or last sibling, so
 				// the state always matches the clicked node.
@@ -653,13 +630,11 @@ namespace RDPMan
 		void toolStripMenuItemCatAdd_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode tnTarget = new TreeNode();
-				TreeNode tnNew = new TreeNode();
-				tnTarget = treeViewRDP.SelectedNode;
+				TreeNode tnTarget = treeViewRDP.SelectedNode;
 				
 				// New categories get ID 0 and the key "-1"; they exist only in the tree and XML,
 				// not in the database.
-				tnNew = tnTarget.Nodes.Add("-1", "新規カテゴリ", 1,1);
+				TreeNode tnNew = tnTarget.Nodes.Add("-1", "新規カテゴリ", 1,1);
 				NodeInfo iSet = new NodeInfo();
 				iSet.Type = NodeInfo.NODE_TYPE.Category;
 				iSet.Name = "新規カテゴリ";
@@ -674,8 +649,7 @@ namespace RDPMan
 		void toolStripMenuItemCatEdit_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode tnEdit = new TreeNode();
-				tnEdit = treeViewRDP.SelectedNode;
+				TreeNode tnEdit = treeViewRDP.SelectedNode;
 				treeViewRDP.LabelEdit = true;
 				tnEdit.BeginEdit();
 			}catch(Exception ex){
@@ -717,8 +691,7 @@ namespace RDPMan
 						treeViewRDP.LabelEdit = false;
 						return;
 					} else {
-						NodeInfo iEdit= new NodeInfo();
-						iEdit = (NodeInfo)e.Node.Tag;
+						NodeInfo iEdit = (NodeInfo)e.Node.Tag;
 						// Only the NodeInfo name is updated here; it is this name, not the node
 						// text, that is written to XML.
 						iEdit.Name = e.Label;
@@ -752,8 +725,7 @@ namespace RDPMan
 		void toolStripMenuItemCatDelete_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode tnDelete = new TreeNode();
-				tnDelete = treeViewRDP.SelectedNode;
+				TreeNode tnDelete = treeViewRDP.SelectedNode;
 				tnDelete.Remove();
 			}catch(Exception ex){
 				MsgBox.Show(this ,ex.Message);
@@ -822,8 +794,7 @@ namespace RDPMan
 						//自分自身や子ノード以外にドロップしているか調べる
 						if (tn != null && tn != tnTarget && !IsChildNode(tnTarget, tn))
 						{
-							NodeInfo ikkaiNode = new NodeInfo();
-							ikkaiNode = (NodeInfo)tn.Tag;
+							NodeInfo ikkaiNode = (NodeInfo)tn.Tag;
 							// Items cannot take children, so only Root and Category targets are
 							// highlighted as the drop target; over an Item no drop is offered.
 							if( (ikkaiNode != null) && (ikkaiNode.Type != NodeInfo.NODE_TYPE.Item))
@@ -855,8 +826,7 @@ namespace RDPMan
 						//現在マウスのある位置のTreeNodeを得る
 						TreeNode tn = treeViewRDP.GetNodeAt(treeViewRDP.PointToClient(new Point(e.X, e.Y)));
 						if (tn != null){
-							NodeInfo ikkaiNode = new NodeInfo();
-							ikkaiNode = (NodeInfo)tn.Tag;
+							NodeInfo ikkaiNode = (NodeInfo)tn.Tag;
 							if( (ikkaiNode != null) && (ikkaiNode.Type != NodeInfo.NODE_TYPE.Item)){
 							//ドロップ先のTreeNodeを選択する
 								if(!tn.IsSelected)
@@ -905,11 +875,10 @@ namespace RDPMan
 					}
 				}else if(e.Data.GetDataPresent(DataFormats.FileDrop)) {
 					bool _blnShowExpand = false;
-					TreeNode tn = new TreeNode();
 					// Dropped files are added under the node selected during DragOver, which
 					// DragOver only sets to a Root or Category node; with no such node selected
 					// the drop is refused before anything is stored.
-					tn = treeViewRDP.SelectedNode;
+					TreeNode tn = treeViewRDP.SelectedNode;
 					if (tn == null || ((NodeInfo)tn.Tag).Type == NodeInfo.NODE_TYPE.Item){
 						e.Effect = DragDropEffects.None;
 						return;
@@ -921,8 +890,7 @@ namespace RDPMan
 							pRDP.ReadRDPFromText(file);
 							//DBに保存
 							pRDP.SetToDB();
-							TreeNode tnNew = new TreeNode();
-							tnNew = tn.Nodes.Add(XmlConvert.EncodeName(pRDP.NewID.ToString()), pRDP.RDPName, 2, 2);
+							TreeNode tnNew = tn.Nodes.Add(XmlConvert.EncodeName(pRDP.NewID.ToString()), pRDP.RDPName, 2, 2);
 							NodeInfo mInfo = new NodeInfo();
 							mInfo.Type = NodeInfo.NODE_TYPE.Item;
 							mInfo.Name = pRDP.RDPName;
@@ -975,8 +943,7 @@ namespace RDPMan
 				// The selected node is cloned before the parent is cleared, and the clone is what
 				// is re-inserted and selected afterwards.
 				TreeNode tnNowCopy = (TreeNode)treeViewRDP.SelectedNode.Clone();
-				NodeInfo nI = new NodeInfo();
-				nI = (NodeInfo)tnNowCopy.Tag;
+				NodeInfo nI = (NodeInfo)tnNowCopy.Tag;
 				TreeNode tn;
 				if (upward)
 				{
@@ -992,18 +959,15 @@ namespace RDPMan
 					return;
 				}
 				//親ノード
-				TreeNode tParentNode = new TreeNode();
-				tParentNode = (TreeNode)currentNode.Parent.Clone();
+				TreeNode tParentNode = (TreeNode)currentNode.Parent.Clone();
 				IEnumerator etorParentNode = tParentNode.Nodes.GetEnumerator();
 				TreeNode parentNod = currentNode.Parent;
-				NodeInfo nx = new NodeInfo();
-				nx = (NodeInfo)currentNode.Tag;
+				NodeInfo nx = (NodeInfo)currentNode.Tag;
 				// Each sibling is identified by the hash of its NodeInfo name plus its index,
 				// computed before the parent's children are cleared, so the loop below can
 				// recognise the selected node and its neighbour inside the cloned child list.
 				int target1 = nx.Name.GetHashCode() + currentNode.Index;
-				NodeInfo ny = new NodeInfo();
-				ny = (NodeInfo)tn.Tag;
+				NodeInfo ny = (NodeInfo)tn.Tag;
 				int target2 = ny.Name.GetHashCode() + tn.Index;
 				// The live children are cleared and rebuilt from the clone taken above; the
 				// original index of each clone still matches, because the clone keeps the old
@@ -1015,8 +979,7 @@ namespace RDPMan
 				while (etorParentNode.MoveNext())
 				{
 					TreeNode tn0 = (TreeNode)etorParentNode.Current;
-					NodeInfo nA = new NodeInfo();
-					nA = (NodeInfo)tn0.Tag;
+					NodeInfo nA = (NodeInfo)tn0.Tag;
 					// On reaching the neighbour, the copy of the selected node and the neighbour
 					// are added as a pair: the copy first when moving up, second when moving down.
 					// Example: children A,B,C with C selected and moving up gives A,C,B.
@@ -1086,10 +1049,8 @@ namespace RDPMan
 					formSet.Dispose();
 					return;
 				}
-				TreeNode tnTarget = new TreeNode();
-				TreeNode tnNew = new TreeNode();
-				tnTarget = treeViewRDP.SelectedNode;
-				tnNew = tnTarget.Nodes.Add(formSet.ID.ToString(),formSet.RDPName,2,2);
+				TreeNode tnTarget = treeViewRDP.SelectedNode;
+				TreeNode tnNew = tnTarget.Nodes.Add(formSet.ID.ToString(),formSet.RDPName,2,2);
 				NodeInfo iSet = new NodeInfo();
 				iSet.Type = NodeInfo.NODE_TYPE.Item;
 				iSet.Name = formSet.RDPName;
@@ -1109,10 +1070,8 @@ namespace RDPMan
 				
 				FormSet formSet = new FormSet();
 				formSet.SetDesktopLocation(this.DesktopLocation.X, this.DesktopLocation.Y);
-				TreeNode tnEdit = new TreeNode();
-				tnEdit = treeViewRDP.SelectedNode;
-				NodeInfo tagSet = new NodeInfo();
-				tagSet = (NodeInfo)tnEdit.Tag;
+				TreeNode tnEdit = treeViewRDP.SelectedNode;
+				NodeInfo tagSet = (NodeInfo)tnEdit.Tag;
 				
 				formSet.ID = tagSet.ID; //id渡し
 				formSet.LoadValue(); //Set値読み込み
@@ -1132,10 +1091,8 @@ namespace RDPMan
 		{
 			try{
 				RDP pRDP = new RDP();
-				TreeNode tnDel = new TreeNode();
-				tnDel = treeViewRDP.SelectedNode;
-				NodeInfo tagSet = new NodeInfo();
-				tagSet = (NodeInfo)tnDel.Tag;
+				TreeNode tnDel = treeViewRDP.SelectedNode;
+				NodeInfo tagSet = (NodeInfo)tnDel.Tag;
 				pRDP.ID = tagSet.ID; //id渡し
 				// Only entries with a database ID delete a row; the tree node is removed in either
 				// case.
@@ -1152,10 +1109,8 @@ namespace RDPMan
 		void treeViewRDP_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
 		{
 			try{
-				TreeNode tnEdit = new TreeNode();
-				tnEdit = treeViewRDP.SelectedNode;
-				NodeInfo tagSet = new NodeInfo();
-				tagSet = (NodeInfo)tnEdit.Tag;
+				TreeNode tnEdit = treeViewRDP.SelectedNode;
+				NodeInfo tagSet = (NodeInfo)tnEdit.Tag;
 				if(tagSet.Type != NodeInfo.NODE_TYPE.Item){
 					return;
 				}
@@ -1191,8 +1146,7 @@ namespace RDPMan
 		private void UpdateExpand(TreeNode RootTreeNode){
 			try{
 				foreach (TreeNode ChildTreeNode in RootTreeNode.Nodes){
-					NodeInfo nInfo = new NodeInfo();
-					nInfo = (NodeInfo)ChildTreeNode.Tag;
+					NodeInfo nInfo = (NodeInfo)ChildTreeNode.Tag;
 					// Only categories are expanded from the saved flag; items are never expanded.
 					if((nInfo.Type == NodeInfo.NODE_TYPE.Category)&&(nInfo.Expand == true)){
 						ChildTreeNode.Expand();
@@ -1210,8 +1164,7 @@ namespace RDPMan
 		{
 			try{
 				if(node != null){
-					NodeInfo InfoSet = new NodeInfo();
-					InfoSet = (NodeInfo)node.Tag;
+					NodeInfo InfoSet = (NodeInfo)node.Tag;
 					return InfoSet.Name;
 				} else {
 					return "";
@@ -1378,8 +1331,7 @@ namespace RDPMan
 				exportXmlDocument.AppendChild(ws);
 				
 				//treeViewRDPの最上位から要素を取得
-				NodeInfo nInfo = new NodeInfo();
-				nInfo = (NodeInfo)treeViewRDP.Nodes[0].Tag;
+				NodeInfo nInfo = (NodeInfo)treeViewRDP.Nodes[0].Tag;
 				//エレメント（パス）の作成.
 				XmlElement xmlRoot;
 				// The display name becomes the element name, so it is encoded to a valid XML name;
@@ -1433,8 +1385,7 @@ namespace RDPMan
 			try{
 				foreach(TreeNode node in Parentnode.Nodes){
 					//エレメント（パス）の作成.
-					NodeInfo ikkai = new NodeInfo();
-					ikkai = (NodeInfo)node.Tag;
+					NodeInfo ikkai = (NodeInfo)node.Tag;
 					XmlElement xmlChild;
 					xmlChild = exportXmlDocument.CreateElement(XmlConvert.EncodeName(ikkai.Name));
 					xmlChild.SetAttribute("name", XmlConvert.EncodeName(ikkai.Name));
@@ -1478,8 +1429,7 @@ namespace RDPMan
 		void menuStrip1_Click(object sender, EventArgs e)
 		{
 			try{
-				TreeNode nSelect = new TreeNode();
-				nSelect = treeViewRDP.SelectedNode;
+				TreeNode nSelect = treeViewRDP.SelectedNode;
 				if(nSelect == null){
 					// Menu items are enabled per node type each time the menu strip is clicked:
 					// Connect and Export only for Items, Import only for Root and Category.
@@ -1491,8 +1441,7 @@ namespace RDPMan
 					return;
 				}
 
-				NodeInfo mInfo = new NodeInfo();
-				mInfo = (NodeInfo)nSelect.Tag;
+				NodeInfo mInfo = (NodeInfo)nSelect.Tag;
 				switch(mInfo.Type)
 				{
 					case NodeInfo.NODE_TYPE.Non:
@@ -1599,8 +1548,7 @@ namespace RDPMan
 		{
 			try{
 				foreach (TreeNode tn in _Nodes){
-					NodeInfo ikkaiNode = new NodeInfo();
-					ikkaiNode = (NodeInfo)tn.Tag;
+					NodeInfo ikkaiNode = (NodeInfo)tn.Tag;
 					// Nodes with a null Tag or ID 0 are left out, so unsaved entries never protect
 					// a row.
 					if( (ikkaiNode != null) && (ikkaiNode.ID != 0)){

@@ -333,11 +333,10 @@ namespace RDPMan
             try
             {
                 //mstscのバージョン番号を取得する
-                int iVersionNo = 5;
                 // Version 5 clients have no smart card, font smoothing, desktop composition,
                 // clipboard, reconnection or gateway options, so those controls are disabled
                 // below.
-                iVersionNo = _RDP.GetVersion();
+                int iVersionNo = _RDP.GetVersion();
                 labelVersionNo.Text = iVersionNo.ToString();
                 if (iVersionNo == 5)
                 {
