@@ -45,8 +45,8 @@ namespace PinkieControls
 				new RectangleF(
 					0,
 					0,
-					(float)size.Width,
-					(float)size.Height);
+					size.Width,
+					size.Height);
 
 			CharacterRange[] characterRanges = new CharacterRange[]
 			{

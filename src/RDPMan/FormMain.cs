@@ -1210,7 +1210,7 @@ namespace RDPMan
 				NodeInfo nI = new NodeInfo();
 				// Element names were written with XmlConvert.EncodeName, so they are decoded to
 				// get back names with spaces or other characters not allowed in XML names.
-				nI.Name = XmlConvert.DecodeName(((XmlElement)RootNode).Name);
+				nI.Name = XmlConvert.DecodeName(RootNode.Name);
 				nI.Type = NodeInfo.NODE_TYPE.Root;
 				nI.ID = int.Parse(((XmlElement)RootNode).GetAttribute("id"));
 				nI.ComputerName = ((XmlElement)RootNode).GetAttribute("ComputerName");
@@ -1253,7 +1253,7 @@ namespace RDPMan
 					if(xmlChild.Name != "#text")
 					{
 						NodeInfo nInfo = new NodeInfo();
-						nInfo.Name = XmlConvert.DecodeName(((XmlElement)xmlChild).Name);
+						nInfo.Name = XmlConvert.DecodeName(xmlChild.Name);
 						int i = int.Parse(((XmlElement)xmlChild).GetAttribute("type"));
 						nInfo.Type = (NodeInfo.NODE_TYPE)i;
 						// Any type value other than Category or Item is read as Non, so a stored

@@ -180,7 +180,6 @@ namespace RDPMan
             set
             {
                 _RDP = value;
-                return;
             }
             get
             {
@@ -197,7 +196,6 @@ namespace RDPMan
             set
             {
                 _ID = value;
-                return;
             }
             get
             {
@@ -211,7 +209,6 @@ namespace RDPMan
             set
             {
                 _RDPName = value;
-                return;
             }
             get
             {
@@ -225,7 +222,6 @@ namespace RDPMan
             set
             {
                 _ComputerName = value;
-                return;
             }
             get
             {
