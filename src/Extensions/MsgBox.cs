@@ -36,7 +36,7 @@ namespace Extensions
 		}
 
 		private IWin32Window m_ownerWindow = null;
-		private IntPtr m_hHook = (IntPtr)0;
+		private IntPtr m_hHook = IntPtr.Zero;
 
 		/// <summary>
 		/// オーナーウィンドウを指定したコンストラクタ
@@ -105,7 +105,7 @@ namespace Extensions
 				IntPtr result = WinAPI.CallNextHookEx(m_hHook, nCode, wParam, lParam);
 				WinAPI.UnhookWindowsHookEx(m_hHook);
 
-				m_hHook = (IntPtr)0;
+				m_hHook = IntPtr.Zero;
 
 				return result;
 			}

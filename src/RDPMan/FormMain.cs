@@ -218,7 +218,7 @@ namespace RDPMan
 					TreeNode nRoot =new TreeNode();
 					nRoot.Name = "0";
 					nRoot.Text = "リモートデスクトップ接続";
-					nRoot= treeViewRDP.Nodes.Add(nRoot.Name, nRoot.Text,0,0);
+					nRoot= treeViewRDP.Nodes.Add(nRoot.Name, nRoot.Text,NodeInfo.IconRoot,NodeInfo.IconRoot);
 					NodeInfo nInfo = new NodeInfo();
 					nInfo.Type = NodeInfo.NODE_TYPE.Root;
 					nInfo.Name = "リモートデスクトップ接続";
@@ -495,7 +495,7 @@ namespace RDPMan
 					pRDP.ReadRDPFromText(ofd.FileName);
 					//DBに保存
 					pRDP.SetToDB();
-					TreeNode tn = nSelect.Nodes.Add(pRDP.ID.ToString(), pRDP.RDPName, 2, 2);
+					TreeNode tn = nSelect.Nodes.Add(pRDP.ID.ToString(), pRDP.RDPName, NodeInfo.IconItem, NodeInfo.IconItem);
 					mInfo = new NodeInfo();
 					mInfo.Type = NodeInfo.NODE_TYPE.Item;
 					mInfo.Name = pRDP.RDPName;
@@ -634,7 +634,7 @@ namespace RDPMan
 				
 				// New categories get ID 0 and the key "-1"; they exist only in the tree and XML,
 				// not in the database.
-				TreeNode tnNew = tnTarget.Nodes.Add("-1", "新規カテゴリ", 1,1);
+				TreeNode tnNew = tnTarget.Nodes.Add("-1", "新規カテゴリ", NodeInfo.IconCategory,NodeInfo.IconCategory);
 				NodeInfo iSet = new NodeInfo();
 				iSet.Type = NodeInfo.NODE_TYPE.Category;
 				iSet.Name = "新規カテゴリ";
@@ -890,7 +890,7 @@ namespace RDPMan
 							pRDP.ReadRDPFromText(file);
 							//DBに保存
 							pRDP.SetToDB();
-							TreeNode tnNew = tn.Nodes.Add(XmlConvert.EncodeName(pRDP.NewID.ToString()), pRDP.RDPName, 2, 2);
+							TreeNode tnNew = tn.Nodes.Add(XmlConvert.EncodeName(pRDP.NewID.ToString()), pRDP.RDPName, NodeInfo.IconItem, NodeInfo.IconItem);
 							NodeInfo mInfo = new NodeInfo();
 							mInfo.Type = NodeInfo.NODE_TYPE.Item;
 							mInfo.Name = pRDP.RDPName;
@@ -1050,7 +1050,7 @@ namespace RDPMan
 					return;
 				}
 				TreeNode tnTarget = treeViewRDP.SelectedNode;
-				TreeNode tnNew = tnTarget.Nodes.Add(formSet.ID.ToString(),formSet.RDPName,2,2);
+				TreeNode tnNew = tnTarget.Nodes.Add(formSet.ID.ToString(),formSet.RDPName,NodeInfo.IconItem,NodeInfo.IconItem);
 				NodeInfo iSet = new NodeInfo();
 				iSet.Type = NodeInfo.NODE_TYPE.Item;
 				iSet.Name = formSet.RDPName;
@@ -1220,8 +1220,8 @@ namespace RDPMan
 				
 				TreeNode tn = new TreeNode(XmlConvert.DecodeName(nI.Name));
 				tn.Tag = nI;
-				tn.ImageIndex = 0;
-				tn.SelectedImageIndex = 0;
+				tn.ImageIndex = NodeInfo.IconRoot;
+				tn.SelectedImageIndex = NodeInfo.IconRoot;
 
 				treeViewRDP.Nodes.Add(tn);
 
@@ -1278,20 +1278,20 @@ namespace RDPMan
 						TreeNode tn = new TreeNode(XmlConvert.DecodeName(nInfo.Name));
 						switch (nInfo.Type){
 							case NodeInfo.NODE_TYPE.Non:
-								tn.ImageIndex = 2;
-								tn.SelectedImageIndex = 2;
+								tn.ImageIndex = NodeInfo.IconItem;
+								tn.SelectedImageIndex = NodeInfo.IconItem;
 								break;
 							case NodeInfo.NODE_TYPE.Root:
-								tn.ImageIndex = 0;
-								tn.SelectedImageIndex = 0;
+								tn.ImageIndex = NodeInfo.IconRoot;
+								tn.SelectedImageIndex = NodeInfo.IconRoot;
 								break;
 							case NodeInfo.NODE_TYPE.Category:
-								tn.ImageIndex = 1;
-								tn.SelectedImageIndex = 1;
+								tn.ImageIndex = NodeInfo.IconCategory;
+								tn.SelectedImageIndex = NodeInfo.IconCategory;
 								break;
 							case NodeInfo.NODE_TYPE.Item:
-								tn.ImageIndex = 2;
-								tn.SelectedImageIndex = 2;
+								tn.ImageIndex = NodeInfo.IconItem;
+								tn.SelectedImageIndex = NodeInfo.IconItem;
 								break;
 						}
 						tn.Tag = nInfo;
