@@ -685,7 +685,7 @@ namespace RDPMan
 						// not start editing.
 						treeViewRDP.LabelEdit = false;
 						return;
-					}else if(!IsSymbol(e.Label)){
+					}else if(!HasNoSymbol(e.Label)){
 						MsgBox.Show(this ,"カテゴリ名で使用できない文字があります。", "カテゴリ名");
 						e.CancelEdit = true;
 						treeViewRDP.LabelEdit = false;
@@ -703,7 +703,7 @@ namespace RDPMan
 			}
 		}
 		
-		private bool IsSymbol(string s)
+		private bool HasNoSymbol(string s)
 		{
 			try{
 				for (int i = 0; i < s.Length; i++){
@@ -712,7 +712,7 @@ namespace RDPMan
 						return false;
 					}
 				}
-				// Returns true when the name is acceptable, despite the method name.
+				// These marks are not all Unicode symbols, so they are rejected separately.
 				if(s.IndexOfAny(new char[] { '@', '.', ',', '!', '<', '>', '/', '+', '*', '?' }) != -1)
 				{
 					return false;
@@ -775,7 +775,7 @@ namespace RDPMan
 			try{
 				if (e.Data.GetDataPresent(typeof(TreeNode))){
 					//自作のデータ・フォーマットの場合
-					//Altキーが押下されているか調べる
+					//Ctrlキーが押下されているか調べる
 					if ((e.KeyState & 8) == 8 &&
 						(e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)
 					{
@@ -788,16 +788,16 @@ namespace RDPMan
 					if (e.Effect != DragDropEffects.None){
 						TreeView tv = (TreeView)sender;
 						//ドラッグされているデータ(TreeNode)
-						TreeNode tnTarget = (TreeNode)e.Data.GetData(typeof(TreeNode));
+						TreeNode tnSource = (TreeNode)e.Data.GetData(typeof(TreeNode));
 						//現在マウスのある位置のTreeNodeを得る
 						TreeNode tn = tv.GetNodeAt(tv.PointToClient(new Point(e.X, e.Y)));
 						//自分自身や子ノード以外にドロップしているか調べる
-						if (tn != null && tn != tnTarget && !IsChildNode(tnTarget, tn))
+						if (tn != null && tn != tnSource && !IsChildNode(tnSource, tn))
 						{
-							NodeInfo ikkaiNode = (NodeInfo)tn.Tag;
+							NodeInfo nInfo = (NodeInfo)tn.Tag;
 							// Items cannot take children, so only Root and Category targets are
 							// highlighted as the drop target; over an Item no drop is offered.
-							if( (ikkaiNode != null) && (ikkaiNode.Type != NodeInfo.NODE_TYPE.Item))
+							if( (nInfo != null) && (nInfo.Type != NodeInfo.NODE_TYPE.Item))
 							{
 								//ドロップ先のTreeNodeを選択する
 								if(!tn.IsSelected)
@@ -826,8 +826,8 @@ namespace RDPMan
 						//現在マウスのある位置のTreeNodeを得る
 						TreeNode tn = treeViewRDP.GetNodeAt(treeViewRDP.PointToClient(new Point(e.X, e.Y)));
 						if (tn != null){
-							NodeInfo ikkaiNode = (NodeInfo)tn.Tag;
-							if( (ikkaiNode != null) && (ikkaiNode.Type != NodeInfo.NODE_TYPE.Item)){
+							NodeInfo nInfo = (NodeInfo)tn.Tag;
+							if( (nInfo != null) && (nInfo.Type != NodeInfo.NODE_TYPE.Item)){
 							//ドロップ先のTreeNodeを選択する
 								if(!tn.IsSelected)
 								{
@@ -857,14 +857,14 @@ namespace RDPMan
 				{
 					TreeView tv = (TreeView)sender;
 					//ドラッグされているデータ(TreeNode)
-					TreeNode tnTarget = (TreeNode)e.Data.GetData(typeof(TreeNode));
+					TreeNode tnSource = (TreeNode)e.Data.GetData(typeof(TreeNode));
 					//現在マウスのある位置のTreeNodeを得る
 					TreeNode tn = tv.GetNodeAt(tv.PointToClient(new Point(e.X, e.Y)));
 					//自分自身や子ノード、接続以外にドロップしているか調べる
-					if (tn != null && tn != tnTarget && !IsChildNode(tnTarget, tn) && ((NodeInfo)tn.Tag).Type != NodeInfo.NODE_TYPE.Item)
+					if (tn != null && tn != tnSource && !IsChildNode(tnSource, tn) && ((NodeInfo)tn.Tag).Type != NodeInfo.NODE_TYPE.Item)
 					{
 						//対象のNodeの複製を作る（DeepCopy)
-						TreeNode clonedNode = (TreeNode)tnTarget.Clone();
+						TreeNode clonedNode = (TreeNode)tnSource.Clone();
 						tn.Nodes.Add(clonedNode);
 						//ドロップ先のノードを開く
 						tn.Expand();
@@ -1385,11 +1385,11 @@ namespace RDPMan
 			try{
 				foreach(TreeNode node in Parentnode.Nodes){
 					//エレメント（パス）の作成.
-					NodeInfo ikkai = (NodeInfo)node.Tag;
+					NodeInfo nInfo = (NodeInfo)node.Tag;
 					XmlElement xmlChild;
-					xmlChild = exportXmlDocument.CreateElement(XmlConvert.EncodeName(ikkai.Name));
-					xmlChild.SetAttribute("name", XmlConvert.EncodeName(ikkai.Name));
-					switch (ikkai.Type){
+					xmlChild = exportXmlDocument.CreateElement(XmlConvert.EncodeName(nInfo.Name));
+					xmlChild.SetAttribute("name", XmlConvert.EncodeName(nInfo.Name));
+					switch (nInfo.Type){
 							case NodeInfo.NODE_TYPE.Non:
 								xmlChild.SetAttribute("type", "-1");
 								break;
@@ -1406,11 +1406,11 @@ namespace RDPMan
 								xmlChild.SetAttribute("type", "-1");
 								break;
 						}
-					xmlChild.SetAttribute("id", ikkai.ID.ToString());
-					xmlChild.SetAttribute("ComputerName", ikkai.ComputerName);
+					xmlChild.SetAttribute("id", nInfo.ID.ToString());
+					xmlChild.SetAttribute("ComputerName", nInfo.ComputerName);
 					// The expand flag is only written for Root and Category nodes, matching what
 					// UpdateExpand restores.
-					if((ikkai.Type == NodeInfo.NODE_TYPE.Root)||(ikkai.Type ==NodeInfo.NODE_TYPE.Category)){
+					if((nInfo.Type == NodeInfo.NODE_TYPE.Root)||(nInfo.Type ==NodeInfo.NODE_TYPE.Category)){
 						if(node.IsExpanded){
 							xmlChild.SetAttribute("expand", "true");
 						}
@@ -1548,11 +1548,11 @@ namespace RDPMan
 		{
 			try{
 				foreach (TreeNode tn in _Nodes){
-					NodeInfo ikkaiNode = (NodeInfo)tn.Tag;
+					NodeInfo nInfo = (NodeInfo)tn.Tag;
 					// Nodes with a null Tag or ID 0 are left out, so unsaved entries never protect
 					// a row.
-					if( (ikkaiNode != null) && (ikkaiNode.ID != 0)){
-						_AL.Add(ikkaiNode.ID.ToString());
+					if( (nInfo != null) && (nInfo.ID != 0)){
+						_AL.Add(nInfo.ID.ToString());
 					}
 					if(tn.GetNodeCount(false) > 0){
 						GetNodesID(tn.Nodes, _AL);

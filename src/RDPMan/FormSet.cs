@@ -273,7 +273,7 @@ namespace RDPMan
         {
             // The name is saved only when it passes the character check; otherwise the form stays
             // open with a message.
-            if (IsSymbol(textBoxRDPName.Text) == false)
+            if (HasNoSymbol(textBoxRDPName.Text) == false)
             {
                 MsgBox.Show(this, "設定名で使用できない文字が使われています。");
             }
@@ -291,11 +291,11 @@ namespace RDPMan
 
         #region 自作メソッド(FormSet)
         /// <summary>
-        /// 記号かどうかチェックする
+        /// 記号を含まないかチェックする
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
-        private bool IsSymbol(string s)
+        private bool HasNoSymbol(string s)
         {
             try
             {
