@@ -478,7 +478,7 @@ namespace RDPMan
                 columnkeyboard.Width[1] = 100;
                 columnkeyboard.DisplayName[0] = "Name";
                 columnkeyboard.DisplayName[1] = "Value";
-                multiColumnComboBoxKeyboardhook.ColumnData = columnAudioMode;
+                multiColumnComboBoxKeyboardhook.ColumnData = columnkeyboard;
                 multiColumnComboBoxKeyboardhook.Items.Add(new ColumnValue("ローカルコンピュータ", "0"));
                 multiColumnComboBoxKeyboardhook.Items.Add(new ColumnValue("リモートコンピュータ", "1"));
                 multiColumnComboBoxKeyboardhook.Items.Add(new ColumnValue("全画面表示モードのみ", "2"));
